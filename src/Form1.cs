@@ -120,7 +120,7 @@ namespace CourseCatcher2018
                     writer.WriteLine("<html><head>" +
                         "<meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"/>" +
                         "<title></title></head><body>");
-                    writer.WriteLine("<div>Program ({url}) is RUNNING, Please Close Me.</div>");
+                    writer.WriteLine($"<div>Program ({url}) is RUNNING, Please Close Me.</div>");
                     writer.WriteLine("<script type=\"text/javascript\">setTimeout(function(){window.close();},1);</script>");
                     writer.WriteLine("</body></html>");
                 }
@@ -397,6 +397,11 @@ namespace CourseCatcher2018
 
         private void tsmiResource_Click(object sender, EventArgs e)
         {
+        }
+
+        private void 退出ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
 
