@@ -163,16 +163,12 @@ namespace CourseCatcher2018.Tests
             loaded.SetFieldValue("subject", "数学", "edit", null);
             Assert.Equal("", loaded.Save());
             Assert.Equal(rno, loaded.GetFieldValue("rno"));
-            Assert.NotEqual(rno, SavedAgainAsNew(c));
+
+            c.SetFieldValue("rno", "", "edit", null);
+            Assert.Equal("", c.Save());
+            Assert.NotEqual(rno, c.GetFieldValue("rno"));
 
             Assert.Throws<WebException>(() => NewCourse().Load("999999"));
-        }
-
-        static object SavedAgainAsNew(Course c)
-        {
-            c.SetFieldValue("rno", "", "edit", null);
-            c.Save();
-            return c.GetFieldValue("rno");
         }
 
         [Fact]
