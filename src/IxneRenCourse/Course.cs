@@ -12,6 +12,7 @@ using CatcherEntity.common;
 using CatcherEntity.model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Veldavio;
 
 namespace IxneRenCourse
 {
@@ -119,7 +120,7 @@ namespace IxneRenCourse
 
         public string Save()
         {
-            if ("" == (string)GetFieldValue("name"))
+            if (!((string)GetFieldValue("name")).IsNotEmpty())
                 return "课程名不能为空";
             try
             {

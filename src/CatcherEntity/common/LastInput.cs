@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Veldavio;
 
 namespace CatcherEntity.common
 {
@@ -29,7 +30,7 @@ namespace CatcherEntity.common
 
         public static void Add(string name, string value)
         {
-            if (string.IsNullOrEmpty(value))
+            if (!value.IsNotEmpty())
                 return;
             var list = GetValue(name);
             list.Remove(value);
