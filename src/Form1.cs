@@ -24,7 +24,7 @@ namespace CourseCatcher2018
         int savePassedSecond = 0;
         public static HttpListener httpListener;
         BackgroundWorker backgroundWorker1;
-        Point pi = new Point();
+        Point mouseDownPoint = new Point();
 
         public Form1(string[] args)
         {
@@ -143,12 +143,12 @@ namespace CourseCatcher2018
             treeView1.ImageList = list;
             fields.ForEach(f =>
             {
-                var lv = new TreeNode();
-                lv.Name = f.name;
-                lv.Text = f.value?.ToString();
-                lv.ImageKey = f.name;
-                lv.SelectedImageKey = f.name;
-                treeView1.Nodes.Add(lv);
+                var node = new TreeNode();
+                node.Name = f.name;
+                node.Text = f.value?.ToString();
+                node.ImageKey = f.name;
+                node.SelectedImageKey = f.name;
+                treeView1.Nodes.Add(node);
             });
             CurrentEntity = entity;
         }
@@ -156,14 +156,14 @@ namespace CourseCatcher2018
         private void reBindEntityToTree(string nodeName = "", string nodeText = "")
         {
             List<CommonField> fields = CurrentEntity.ShowableFields();
-            foreach (TreeNode lv in treeView1.Nodes)
+            foreach (TreeNode node in treeView1.Nodes)
             {
-                var name = lv.Name;
+                var name = node.Name;
                 if (nodeName.IsNotEmpty())
                 {
-                    if (lv.Name.ToLower() == nodeName.ToLower())
+                    if (node.Name.ToLower() == nodeName.ToLower())
                     {
-                        lv.Text = nodeText;
+                        node.Text = nodeText;
                     }
                 }
                 else
@@ -178,12 +178,12 @@ namespace CourseCatcher2018
 
                     if (null != showText)
                     {
-                        lv.Text = showText;
-                        lv.Tag = valueObj;
+                        node.Text = showText;
+                        node.Tag = valueObj;
                     }
                     else
                     {
-                        lv.Text = valueObj.ToString();
+                        node.Text = valueObj.ToString();
                     }
                 }
             }
@@ -209,7 +209,7 @@ namespace CourseCatcher2018
 
         private void treeView1_DoubleClick(object sender, EventArgs e)
         {
-            TreeNode node = treeView1.GetNodeAt(pi);
+            TreeNode node = treeView1.GetNodeAt(mouseDownPoint);
             if (node == null)
                 return;
             current_node = node;
@@ -232,8 +232,8 @@ namespace CourseCatcher2018
 
         private void treeView1_MouseDown(object sender, MouseEventArgs e)
         {
-            pi = new Point(e.X, e.Y);
-            TreeNode node = treeView1.GetNodeAt(pi);
+            mouseDownPoint = new Point(e.X, e.Y);
+            TreeNode node = treeView1.GetNodeAt(mouseDownPoint);
             if (node != null)
             {
                 current_node = node;
@@ -414,13 +414,13 @@ namespace CourseCatcher2018
 
         private void tsslOldResCatcher_Click(object sender, EventArgs e)
         {
-            string courseCatcher= System.Windows.Forms.Application.StartupPath + @"\..\metelconsole\rescatcher.exe";
+            string resCatcher = System.Windows.Forms.Application.StartupPath + @"\..\metelconsole\rescatcher.exe";
             string arg = string.Format("{0} ixneren_course {1}",
                 common.User.user?.userId,
                 CurrentEntity.GetFieldValue("rno"));
             try
             {
-                System.Diagnostics.Process.Start(courseCatcher, arg);
+                System.Diagnostics.Process.Start(resCatcher, arg);
             }
             catch (Exception ex)
             {
