@@ -155,10 +155,8 @@ namespace CourseCatcher2018
 
         private void reBindEntityToTree(string nodeName = "", string nodeText = "")
         {
-            List<CommonField> fields = CurrentEntity.ShowableFields();
             foreach (TreeNode node in treeView1.Nodes)
             {
-                var name = node.Name;
                 if (nodeName.IsNotEmpty())
                 {
                     if (node.Name.ToLower() == nodeName.ToLower())
@@ -168,7 +166,7 @@ namespace CourseCatcher2018
                 }
                 else
                 {
-                    var field = CurrentEntity.GetField(name);
+                    var field = CurrentEntity.GetField(node.Name);
                     if (null == field)
                     {
                         continue;
@@ -253,10 +251,7 @@ namespace CourseCatcher2018
 
         private void treeView1_DragDrop(object sender, DragEventArgs e)
         {
-            Point p = new Point(0, 0);
-            p.X = e.X;
-            p.Y = e.Y;
-            p = treeView1.PointToClient(p);
+            Point p = treeView1.PointToClient(new Point(e.X, e.Y));
             TreeNode node = treeView1.GetNodeAt(p);
             if (node == null)
                 return;
@@ -329,11 +324,9 @@ namespace CourseCatcher2018
 
         void saveUI()
         {
-            var pos = this.Location;
-            var size = this.Size;
             var pp = new PoseSize();
-            pp.pos = pos;
-            pp.size = size;
+            pp.pos = this.Location;
+            pp.size = this.Size;
             CatcherEntity.common.UI.SavePosSize(pp, "CourseCatcher");
         }
 
