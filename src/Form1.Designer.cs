@@ -43,8 +43,8 @@ namespace CourseCatcher2018
             this.退出ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiSave = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiResource = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsslNewResCatcher = new System.Windows.Forms.ToolStripMenuItem();
-            this.tsslOldResCatcher = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiNewResCatcher = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiOldResCatcher = new System.Windows.Forms.ToolStripMenuItem();
             this.网站ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiSchoolWeb = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiAPCategory = new System.Windows.Forms.ToolStripMenuItem();
@@ -171,26 +171,26 @@ namespace CourseCatcher2018
             // tsmiResource
             // 
             this.tsmiResource.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.tsslNewResCatcher,
-            this.tsslOldResCatcher});
+            this.tsmiNewResCatcher,
+            this.tsmiOldResCatcher});
             this.tsmiResource.Name = "tsmiResource";
             this.tsmiResource.Size = new System.Drawing.Size(74, 35);
             this.tsmiResource.Text = "资源";
             this.tsmiResource.Click += new System.EventHandler(this.tsmiResource_Click);
             // 
-            // tsslNewResCatcher
+            // tsmiNewResCatcher
             // 
-            this.tsslNewResCatcher.Name = "tsslNewResCatcher";
-            this.tsslNewResCatcher.Size = new System.Drawing.Size(256, 38);
-            this.tsslNewResCatcher.Text = "新版资源工具";
-            this.tsslNewResCatcher.Click += new System.EventHandler(this.tsslNewResCatcher_Click);
+            this.tsmiNewResCatcher.Name = "tsmiNewResCatcher";
+            this.tsmiNewResCatcher.Size = new System.Drawing.Size(256, 38);
+            this.tsmiNewResCatcher.Text = "新版资源工具";
+            this.tsmiNewResCatcher.Click += new System.EventHandler(this.tsmiNewResCatcher_Click);
             // 
-            // tsslOldResCatcher
+            // tsmiOldResCatcher
             // 
-            this.tsslOldResCatcher.Name = "tsslOldResCatcher";
-            this.tsslOldResCatcher.Size = new System.Drawing.Size(256, 38);
-            this.tsslOldResCatcher.Text = "旧版资源工具";
-            this.tsslOldResCatcher.Click += new System.EventHandler(this.tsslOldResCatcher_Click);
+            this.tsmiOldResCatcher.Name = "tsmiOldResCatcher";
+            this.tsmiOldResCatcher.Size = new System.Drawing.Size(256, 38);
+            this.tsmiOldResCatcher.Text = "旧版资源工具";
+            this.tsmiOldResCatcher.Click += new System.EventHandler(this.tsmiOldResCatcher_Click);
             // 
             // 网站ToolStripMenuItem
             // 
@@ -339,7 +339,7 @@ namespace CourseCatcher2018
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
         private System.Windows.Forms.ToolStripStatusLabel tsslTimer;
         private System.Windows.Forms.Timer timer1;
-        private System.Windows.Forms.ToolStripMenuItem tsslNewResCatcher;
-        private System.Windows.Forms.ToolStripMenuItem tsslOldResCatcher;
+        private System.Windows.Forms.ToolStripMenuItem tsmiNewResCatcher;
+        private System.Windows.Forms.ToolStripMenuItem tsmiOldResCatcher;
     }
 }

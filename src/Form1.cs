@@ -405,7 +405,7 @@ namespace CourseCatcher2018
             Application.DoEvents();
         }
 
-        private void tsslOldResCatcher_Click(object sender, EventArgs e)
+        private void tsmiOldResCatcher_Click(object sender, EventArgs e)
         {
             string resCatcher = System.Windows.Forms.Application.StartupPath + @"\..\metelconsole\rescatcher.exe";
             string arg = string.Format("{0} ixneren_course {1}",
@@ -421,7 +421,7 @@ namespace CourseCatcher2018
             }
         }
 
-        private void tsslNewResCatcher_Click(object sender, EventArgs e)
+        private void tsmiNewResCatcher_Click(object sender, EventArgs e)
         {
             string arg = string.Format("http://localhost:3399/IxneRenResCatcher/{0}", CurrentEntity.GetFieldValue("rno"));
             System.Diagnostics.Process.Start(arg);
